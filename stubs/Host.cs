@@ -1,4 +1,4 @@
-// Stand-in for the Android host app, and the start: it drives the bridge as the Unity player and the host would.
+// Stand-in for the Android host app; also the start that runs the bridge.
 using System;
 using System.Reflection;
 using UnityEngine.SceneManagement;

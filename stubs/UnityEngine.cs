@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members this project calls.
+// Stand-in for the Unity engine: only the members called here.
 using System;
 using System.Reflection;
 
@@ -17,7 +17,7 @@ namespace UnityEngine
         public static void Log(object message) => Console.WriteLine(message);
     }
 
-    // Stands in for JNI: reaches the class of that name by reflection.
+    // Stands in for JNI, by reflection.
     public class AndroidJavaClass(string className)
     {
         private readonly Type type = Type.GetType(className, true);

@@ -32,6 +32,8 @@ public class BridgeTests
     [Fact]
     public void SceneLoadReachesHostElseShowsException()
     {
+        bridge.SendMessage("OnDisable");
+        bridge.SendMessage("OnEnable");
         SceneManager.LoadScene("Main");
         Assert.Contains("OnUnityLoaded", console.ToString());
         OverrideUnityActivity.instance = null;
